@@ -193,7 +193,7 @@ namespace lorrevia.com.UCS.Relay.Common
             this.AcceptButton = this.buttonOK;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = base.CancelButton;
+            this.CancelButton = this.buttonCancel;
             this.ClientSize = new System.Drawing.Size(358, 356);
             this.Controls.Add(this.buttonCancel);
             this.Controls.Add(this.buttonOK);

@@ -216,6 +216,7 @@ namespace lorrevia.com.UCS.Relay.Common
       {
         FormWebProxyInfo lFormWebProxyInfo = new FormWebProxyInfo(); ;
         DialogResult lDialogResult = lFormWebProxyInfo.ShowDialog(this);
+        lFormWebProxyInfo.Dispose();
         if (lDialogResult == DialogResult.OK)
         {
           // The proxy is reloaded only when the proxy dialog returns OK, so later requests use the
