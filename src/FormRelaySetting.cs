@@ -214,7 +214,7 @@ namespace lorrevia.com.UCS.Relay.Common
 
       try
       {
-        FormWebProxyInfo lFormWebProxyInfo = new FormWebProxyInfo(); ;
+        FormWebProxyInfo lFormWebProxyInfo = new FormWebProxyInfo();
         DialogResult lDialogResult = lFormWebProxyInfo.ShowDialog(this);
         lFormWebProxyInfo.Dispose();
         if (lDialogResult == DialogResult.OK)
